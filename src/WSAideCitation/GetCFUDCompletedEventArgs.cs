@@ -1,0 +1,8 @@
+using System.CodeDom.Compiler;
+
+
+namespace PluginWord.WSAideCitation
+{
+    [GeneratedCodeAttribute("System.Web.Services", "4.6.1099.0")]
+    public delegate void GetCFUDCompletedEventHandler(object sender, GetCFUDCompletedEventArgs e);
+}
