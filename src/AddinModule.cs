@@ -35,7 +35,7 @@ namespace PluginWord
 
         public AddinModule()
         {
-            Application.EnableVisualStyles();
+            System.Windows.Forms.Application.EnableVisualStyles();
             // Keeps the main-menu command bar from being saved into Word's templates; the add-in
             // recreates it each time it loads.
             base.InsureCommandBarsSaved = false;

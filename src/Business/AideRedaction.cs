@@ -401,7 +401,7 @@ namespace PluginWord.Business
         /// <summary>
         /// Affichage de la configuration client
         /// </summary>
-        public static void AfficherConfiguration(Microsoft.Office.Interop.Word.Application wordApplication)
+        public static void AfficherConfiguration(Word.Application wordApplication)
         {
             using (frmConfiguration frmConfig = new frmConfiguration(wordApplication, "2"))
             {
