@@ -3,7 +3,7 @@
 # inscrits (voir README : inscrire le complément d'abord). Sans affichage, un Xvfb est lancé sur :99.
 set -eu
 cd "$(dirname "$0")"
-export MONO_IOMAP=all
+
 if [ -z "${DISPLAY:-}" ]; then
     Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
     XVFB=$!

@@ -210,7 +210,7 @@ namespace HoteWord
                 minuterie.Tick += (sender, args) =>
                 {
                     minuterie.Stop();
-                    System.Windows.Forms.Application.Exit();
+                    Close();
                 };
                 minuterie.Start();
             }
