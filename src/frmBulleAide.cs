@@ -46,6 +46,7 @@ namespace PluginWord
             }
             Size tailleMessage = new Size(LargeurMessage, (int)taille.Height + 4);
             lblMessage.Image = HtmlRenderer.HtmlRender.RenderToImage(html, tailleMessage, tailleMessage, lblMessage.BackColor);
+            lblMessage.Tag = message;
 
             // le lien n'est montré que s'il y a une adresse
             lnkUrl.Text = _url ?? string.Empty;

@@ -7,15 +7,12 @@ dotnet build CALVOTO.slnx -nologo -v q
 RUNNER="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 TRAVAIL=$(mktemp -d)
 cp -r stubs/ServeurOAC/bin/Debug/Donnees "$TRAVAIL/Donnees"
-printf '#!/bin/sh\necho "$1" >> "%s/navigateur.log"\n' "$TRAVAIL" > "$TRAVAIL/navigateur"
-chmod +x "$TRAVAIL/navigateur"
 Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 &
 XVFB=$!
 mono stubs/ServeurOAC/bin/Debug/ServeurOAC.exe --prefixe http://127.0.0.1:48081/ --donnees "$TRAVAIL/Donnees" --etat "$TRAVAIL/etat" > "$TRAVAIL/serveur.log" 2>&1 &
 SERVEUR=$!
 trap 'kill $SERVEUR $XVFB 2>/dev/null || true; rm -rf "$TRAVAIL"' EXIT
 sleep 2
-# HOME temporaire : registre Mono et clés de chiffrement propres aux tests. BROWSER : les adresses
-# ouvertes par xdg-open sont notées dans navigateur.log.
-export DISPLAY=:97 HOME="$TRAVAIL" BROWSER="$TRAVAIL/navigateur" CALVOTO_TESTS="$TRAVAIL"
+# HOME temporaire : registre Mono et clés de chiffrement propres aux tests.
+export DISPLAY=:97 HOME="$TRAVAIL" CALVOTO_TESTS="$TRAVAIL"
 mono "$RUNNER" tests/PluginWord.Tests/bin/Debug/PluginWord.Tests.dll -noshadow -parallel none

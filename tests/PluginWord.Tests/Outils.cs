@@ -55,13 +55,15 @@ namespace PluginWord.Tests
             fil.Start();
             pret.WaitOne();
             Controle = controle;
+            // Le fil d'interface s'arrête avant que xunit ne décharge le domaine.
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => Controle.Invoke((MethodInvoker)Application.ExitThread);
         }
 
         /// <summary>Exécute l'action sur le fil d'interface; échoue si un dialogue attendu n'est pas venu ou si un dialogue imprévu a dû être fermé.</summary>
         internal static void Executer(Action action)
         {
             Exception erreur = null;
-            Controle.Invoke((MethodInvoker)(() =>
+            IAsyncResult appel = Controle.BeginInvoke((MethodInvoker)(() =>
             {
                 try
                 {
@@ -72,6 +74,10 @@ namespace PluginWord.Tests
                     erreur = ex;
                 }
             }));
+            if (!appel.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(2)))
+            {
+                throw new TimeoutException("Le fil d'interface ne répond plus");
+            }
             List<string> restants;
             lock (Reactions)
             {
@@ -163,7 +169,7 @@ namespace PluginWord.Tests
                 }
             }
             // Un dialogue modal sans réaction prévue est fermé après un délai, et le test échoue.
-            Form modal = ouverts.FirstOrDefault(f => f.Modal);
+            Form modal = ouverts.FirstOrDefault(f => f.Modal || EstMessage(f));
             if (modal == null)
             {
                 _modalDepuis = DateTime.MaxValue;
@@ -222,18 +228,10 @@ namespace PluginWord.Tests
             return File.Exists(fichier) ? File.ReadAllLines(fichier) : new string[0];
         }
 
-        /// <summary>Adresses ouvertes par le navigateur depuis le début du test.</summary>
-        internal static string[] AdressesOuvertes()
-        {
-            string fichier = Path.Combine(Dossier, "navigateur.log");
-            return File.Exists(fichier) ? File.ReadAllLines(fichier) : new string[0];
-        }
-
         /// <summary>Poste neuf : aucun réglage CALVOTO, aucune session.</summary>
         internal static void Reinitialiser()
         {
             RegistryHelpers.DeleteCalvotoTree();
-            File.Delete(Path.Combine(Dossier, "navigateur.log"));
             AideRedaction.IsAuthentifie = false;
             AideRedaction.GUIDSession = null;
             AideRedaction.ParametresGeneraux = null;
@@ -328,6 +326,12 @@ namespace PluginWord.Tests
                     bouton.PerformClick();
                     AttendreRecherche(volet);
                 }
+                // Chaque recherche commence dans la norme Recommandé.
+                RadioButton recommande = Ui.Trouver<RadioButton>(volet, "rdoRecommande");
+                if (!recommande.Checked)
+                {
+                    recommande.PerformClick();
+                }
                 Rechercher(volet, recherche);
             }
             return volet;
@@ -336,7 +340,9 @@ namespace PluginWord.Tests
         /// <summary>Tape la recherche et attend la fin de la recherche lancée par la minuterie.</summary>
         internal static ListView Rechercher(ADXWordTaskPane1 volet, string texte)
         {
-            Ui.Trouver<Control>(volet, "txtChaineRecherche").Text = texte;
+            Control recherche = Ui.Trouver<Control>(volet, "txtChaineRecherche");
+            recherche.Text = "";
+            recherche.Text = texte;
             AttendreRecherche(volet);
             return Ui.Trouver<ListView>(volet, "lsvReferences");
         }
