@@ -52,14 +52,13 @@ namespace AddinExpress.MSO
         public ADXRibbons Ribbons { get; set; }
     }
 
-    public class ADXRibbonGroup : Component
+    /// <summary>Ce que le groupe, le bouton et le menu du ruban ont en commun.</summary>
+    public abstract class ADXRibbonControleImage : Component
     {
-        public ADXRibbonGroup(IContainer container)
+        protected ADXRibbonControleImage(IContainer container)
         {
             container.Add(this);
         }
-
-        public List<Component> Controls { get; } = new List<Component>();
 
         public string Id { get; set; }
 
@@ -72,24 +71,22 @@ namespace AddinExpress.MSO
         public ADXRibbons Ribbons { get; set; }
     }
 
-    public class ADXRibbonButton : Component
+    public class ADXRibbonGroup : ADXRibbonControleImage
     {
-        public ADXRibbonButton(IContainer container)
+        public ADXRibbonGroup(IContainer container) : base(container)
         {
-            container.Add(this);
+        }
+
+        public List<Component> Controls { get; } = new List<Component>();
+    }
+
+    public class ADXRibbonButton : ADXRibbonControleImage
+    {
+        public ADXRibbonButton(IContainer container) : base(container)
+        {
         }
 
         public string Caption { get; set; }
-
-        public string Id { get; set; }
-
-        public int Image { get; set; } = -1;
-
-        public ImageList ImageList { get; set; }
-
-        public Color ImageTransparentColor { get; set; }
-
-        public ADXRibbons Ribbons { get; set; }
 
         public ADXRibbonXControlSize Size { get; set; }
 
@@ -102,26 +99,15 @@ namespace AddinExpress.MSO
         }
     }
 
-    public class ADXRibbonMenu : Component
+    public class ADXRibbonMenu : ADXRibbonControleImage
     {
-        public ADXRibbonMenu(IContainer container)
+        public ADXRibbonMenu(IContainer container) : base(container)
         {
-            container.Add(this);
         }
 
         public string Caption { get; set; }
 
         public List<Component> Controls { get; } = new List<Component>();
-
-        public string Id { get; set; }
-
-        public int Image { get; set; } = -1;
-
-        public ImageList ImageList { get; set; }
-
-        public Color ImageTransparentColor { get; set; }
-
-        public ADXRibbons Ribbons { get; set; }
     }
 
     public class ADXRibbonContextMenu : Component
