@@ -124,6 +124,10 @@ namespace PluginWord.Tests
             {
                 Poste.Reinitialiser();
                 ADXWordTaskPane1 volet = Hote.Volet("tremblay gagnon");
+                // Le survol de l'icône pose le curseur de la liste (SendMessage de user32).
+                ListView resultats = Ui.Trouver<ListView>(volet, "lsvReferences");
+                Hote.Evenement(resultats, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 20, resultats.Items[0].Bounds.Y + 2, 0));
+                Assert.Same(Cursors.Hand, resultats.Cursor);
                 Hote.ChoisirResultat(volet, 0, true);
                 frmVoirTexteIntegral texte = Ui.Ouvert<frmVoirTexteIntegral>();
                 Assert.Equal(1001, texte.DocumentCode);
