@@ -1,4 +1,4 @@
-// Remplaçant (stand-in) de MaterialSkin.Controls.MaterialForm : fenêtre ordinaire qui peint un bandeau de titre aux couleurs de la palette.
+// Remplaçant (stand-in) de MaterialSkin.Controls.MaterialForm : fenêtre sans bordure (sa zone cliente est sa taille) qui peint un bandeau de titre aux couleurs de la palette.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -13,6 +13,7 @@ namespace MaterialSkin.Controls
 
         public MaterialForm()
         {
+            FormBorderStyle = FormBorderStyle.None;
             DoubleBuffered = true;
             ResizeRedraw = true;
         }
