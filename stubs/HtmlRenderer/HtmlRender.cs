@@ -77,15 +77,10 @@ namespace HtmlRenderer
             return new Font(famille, taille, GraphicsUnit.Point);
         }
 
-        // Couleur de « color: » : nom CSS, #hex, ou texte de Color.ToString() (« Color [Black] ») ; par défaut noir.
+        // Couleur de « color: » : nom CSS ou #hex ; toute autre valeur est ignorée (noir par défaut).
         private static Color LireCouleur(string style)
         {
             var valeur = LireDeclaration(style, "color");
-            var nomNet = Regex.Match(valeur, @"^Color \[(\w+)\]$");
-            if (nomNet.Success)
-            {
-                valeur = nomNet.Groups[1].Value;
-            }
             try
             {
                 return valeur.Length > 0 ? ColorTranslator.FromHtml(valeur) : Color.Black;
