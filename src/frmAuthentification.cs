@@ -54,13 +54,6 @@ namespace PluginWord
             usagerCourant = txtCodeUsager.Text;
 
 
-            // A message passed in by the caller is always shown as an error. The messageEnRouge
-            // argument does not change this.
-            if (!string.IsNullOrEmpty(message))
-            {
-                AfficherInfosMessage(message, ERREUR_MESSAGE);
-            }
-
             var uri = new Uri(Settings.Default.PluginWord_WSAideCitation_ServiceOAC);
             // The host name and plugin version are added to the title only when the host does not
             // start with "CALVOTO". The comparison ignores case because of ToUpper.
@@ -90,6 +83,13 @@ namespace PluginWord
             lb_alert_part1.Text = null;
             lb_alert_part2.Text = null;
             lb_alert_part3.Text = null;
+
+            // A message passed in by the caller is always shown as an error. The messageEnRouge
+            // argument does not change this.
+            if (!string.IsNullOrEmpty(message))
+            {
+                AfficherInfosMessage(message, ERREUR_MESSAGE);
+            }
         }
 
         #region ConnexionASync

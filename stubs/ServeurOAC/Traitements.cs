@@ -15,8 +15,8 @@ namespace ServeurOAC
 {
     internal class Traitements
     {
-        private const string MessageSessionExpiree = "Votre session est expirée ou a été fermée. Veuillez vous authentifier de nouveau.";
-        private const string MessageAccesRefuse = "Le code d'accès ou le mot de passe est invalide. Veuillez vérifier les informations saisies.";
+        private const string MessageSessionExpiree = "Votre session est expirée. Veuillez vous authentifier de nouveau.";
+        private const string MessageAccesRefuse = "Le code d'accès ou le mot de passe est invalide.";
 
         /// <summary>
         /// Issue de l'appel en cours, écrite dans la ligne du journal de la console.
