@@ -505,7 +505,7 @@ namespace PluginWord
                             UlluellesTop1 = references.Ordre;
                             top1ReferenceLluelles = references.Code;
                         }
-                        else if (references.Ordre < UlluellesTop1)
+                        else if (references.Ordre != 0 && references.Ordre < UlluellesTop1)
                         {
                             UlluellesTop1 = references.Ordre;
                             top1ReferenceLluelles = references.Code;
@@ -521,7 +521,7 @@ namespace PluginWord
                             MCGillTop1 = references.Ordre;
                             top1ReferenceMcGill = references.Code;
                         }
-                        else if (references.Ordre < MCGillTop1)
+                        else if (references.Ordre != 0 && references.Ordre < MCGillTop1)
                         {
                             MCGillTop1 = references.Ordre;
                             top1ReferenceMcGill = references.Code;
@@ -531,7 +531,7 @@ namespace PluginWord
                             MCGillTop2 = references.Ordre;
                             top2ReferenceMcGill = references.Code;
                         }
-                        else if (references.Ordre < MCGillTop2)
+                        else if (references.Ordre != 0 && references.Ordre < MCGillTop2)
                         {
                             MCGillTop2 = references.Ordre;
                             top2ReferenceMcGill = references.Code;

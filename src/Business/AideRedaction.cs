@@ -149,7 +149,7 @@ namespace PluginWord.Business
 
             // Repeats the authentication while the exception handler asks for a retry. The loop
             // ends on a service answer, on a generic exception the handler does not retry, or by
-            // returning null from the WebException branch.
+            // returning the message of a network error the handler does not retry.
             do
             {
                 try
@@ -193,9 +193,8 @@ namespace PluginWord.Business
                 {
                     if (!ExceptionHelpers.TraiteException(ex, AideService.EnteteMessageCommunication, formulaireParent))
                     {
-                        // This returns null, the same value that means "authenticated" for this
-                        // method.
-                        return null;
+                        // The network error's message is returned: the access is not granted.
+                        return ex.Message;
                     }
                 }
                 catch (Exception ex)

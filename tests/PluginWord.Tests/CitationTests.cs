@@ -92,6 +92,9 @@ namespace PluginWord.Tests
         {
             Citer("tremblay gagnon", "J", "RECO", new[] { "ChampsJurisprudence", "[PARTIES][REFN][AZ_LLUELLES][REFJE_LLUELLES][AZ_MCGILL]" });
             Assert.Equal("[PARTIES][REFN][PARTIES_LLUELLES][REFREC_LLUELLES][PARTIES_MCGILL][REFN_NEUTRE_MCGILL][REFREC_MCGILL]", Ui.Executer(() => RegistryHelpers.GetValue("ChampsJurisprudence")));
+            // Une référence sans rang (ordre 0) après les références classées ne prend pas leur place.
+            Citer("procureur", "J", "RECO", Aucun);
+            Assert.EndsWith("[PARTIES_LLUELLES][REFREC_LLUELLES][PARTIES_MCGILL][REFREC_MCGILL][AZ_MCGILL]", Ui.Executer(() => RegistryHelpers.GetValue("ChampsJurisprudence")));
             Citer("code civil", "L", "RECO", new[] { "ChampsLegislation", "[TITRE][REF_MCGILL]" });
             Assert.Equal("[TITRE][REF_MCGILL][TITRE_LLUELLES][REF_LLUELLES][TITRE_MCGILL]", Ui.Executer(() => RegistryHelpers.GetValue("ChampsLegislation")));
         }

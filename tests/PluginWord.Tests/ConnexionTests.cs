@@ -63,6 +63,14 @@ namespace PluginWord.Tests
                 });
                 AideRedaction.Authentification(null, false, false, null, false);
                 Assert.False(AideRedaction.IsAuthentifie);
+
+                // Le service ne répond plus à l'appel et l'usager ne recommence pas : l'accès n'est pas accordé.
+                string adresseService = Settings.Default.PluginWord_WSAideCitation_ServiceOAC;
+                Settings.Default["PluginWord_WSAideCitation_ServiceOAC"] = "http://127.0.0.1:9/WSAideCitation/ServiceOAC.asmx";
+                Ui.QuandMessage(DialogResult.Cancel);
+                string refus = AideRedaction.Authentification(null, Poste.Code, Poste.MotDePasse, out bool licenceAcceptee);
+                Settings.Default["PluginWord_WSAideCitation_ServiceOAC"] = adresseService;
+                Assert.NotNull(refus);
             });
             Assert.Equal("Veuillez inscrire votre code d’accès et votre mot de passe.", messages[0]);
             Assert.StartsWith("Le code d'accès ou le mot de passe est invalide", messages[1]);
