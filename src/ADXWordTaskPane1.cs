@@ -983,6 +983,8 @@ namespace PluginWord
 
             if (GetSourceCodeSelectionne() == "Jurisprudence")
             {
+                // The empty tags written for a missing reference are removed too.
+                prefRegActuelle = prefRegActuelle.Replace("[]", string.Empty);
                 foreach (System.Text.RegularExpressions.Match LLsFoundBySource in rxLL.Matches(prefRegActuelle, 0))
                 {
                     // String.Replace removes every occurrence of each matched tag, so repeated
@@ -1070,7 +1072,10 @@ namespace PluginWord
                 var bounds = e.Bounds;
                 _ = e.Item.GetBounds(ItemBoundsPortion.Label).Left;
                 var rcBot = new Rectangle(0, bounds.Top, bounds.Width, bounds.Height);
-                e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(128, 192, 192, 192)), rcBot);
+                using (Brush brush = new SolidBrush(Color.FromArgb(128, 192, 192, 192)))
+                {
+                    e.Graphics.FillRectangle(brush, rcBot);
+                }
             }
         }
 
@@ -1565,7 +1570,9 @@ namespace PluginWord
 
         private void CentrerReferenceAInserer(string reference)
         {
+            Image imagePrecedente = lblReferenceFinale.Image;
             lblReferenceFinale.Image = HtmlRenderer.HtmlRender.RenderToImage(reference, new Size(lblReferenceFinale.Width, lblReferenceFinale.Height), new Size(lblReferenceFinale.Width, lblReferenceFinale.Height), lblReferenceFinale.BackColor);
+            imagePrecedente?.Dispose();
         }
 
         private void Enter(object sender, EventArgs e)
@@ -1598,7 +1605,7 @@ namespace PluginWord
             // The text is cleared and drawn by hand so that it stays centred and keeps its colour
             // even when the button is disabled.
             btn.Text = string.Empty;
-            e.Graphics.DrawString("Insérer une référence", btn.Font, drawBrush, e.ClipRectangle, drawFormat);
+            e.Graphics.DrawString("Insérer une référence", btn.Font, drawBrush, btn.ClientRectangle, drawFormat);
             drawBrush.Dispose();
             drawFormat.Dispose();
         }
@@ -1835,7 +1842,10 @@ namespace PluginWord
             {
                 e.DrawDefault = false;
                 e.Graphics.DrawImage(Resources.img_avertissement, e.SubItem.Bounds.Location.X + 3, e.SubItem.Bounds.Location.Y + 2);
-                e.Graphics.DrawString(e.SubItem.Text, e.SubItem.Font, new SolidBrush(e.SubItem.ForeColor), e.SubItem.Bounds.Location.X + Resources.img_avertissement.Width + 4, e.SubItem.Bounds.Location.Y);
+                using (Brush brush = new SolidBrush(e.SubItem.ForeColor))
+                {
+                    e.Graphics.DrawString(e.SubItem.Text, e.SubItem.Font, brush, e.SubItem.Bounds.Location.X + Resources.img_avertissement.Width + 4, e.SubItem.Bounds.Location.Y);
+                }
 
             }
             else

@@ -158,7 +158,8 @@ namespace PluginWord
                     {
                         // A new TopMost form is passed as owner so the message box appears above
                         // Word, not hidden behind it.
-                        MessageBox.Show(new Form { TopMost = true }, string.Format(AideRedaction.ObtenirMessage("ECPRRECMAXCARAC"), 100));
+                        using Form proprietaire = new Form { TopMost = true };
+                        MessageBox.Show(proprietaire, string.Format(AideRedaction.ObtenirMessage("ECPRRECMAXCARAC"), 100));
                         source = source.Substring(0, 100);
                     }
                     box.Text = source;

@@ -224,8 +224,7 @@ namespace PluginWord
                     {
                         AfficherInfosMessage(msgErreur, INFO_MESSAGE);
                     }
-
-                    if (msgErreur.Contains("Votre abonnement ne vous permet pas d'accéder à ce service"))
+                    else if (msgErreur.Contains("Votre abonnement ne vous permet pas d'accéder à ce service"))
                     {
                         AfficherInfosMessage(msgErreur, ALERTE_MESSAGE);
                     }

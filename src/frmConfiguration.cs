@@ -131,11 +131,12 @@ namespace PluginWord
             }
 
             // Récupérer les informations sur le système
+            using System.Windows.Forms.WebBrowser navigateur = new System.Windows.Forms.WebBrowser();
             txtInfosSystem.Text =
                 "Windows : " + PluginWord.Classes.DiagnosticHelpers.GetOSName() + "\r\n" +
                 "Office  : " + PluginWord.Classes.DiagnosticHelpers.GetOfficeName(wordApplication.Version) + "\r\n" +
                 "Langue  : " + System.Globalization.CultureInfo.InstalledUICulture.DisplayName + "\r\n" +
-                "IE      : " + new System.Windows.Forms.WebBrowser().Version;
+                "IE      : " + navigateur.Version;
         }
 
         // méthode pour bouton Annuler

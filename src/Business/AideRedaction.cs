@@ -314,7 +314,8 @@ namespace PluginWord.Business
                 {
                     // A new, unshown Form serves as owner so that the TopMost dialog is centred on
                     // the screen.
-                    formulaireAuthentification.ShowDialog(new Form() { StartPosition = FormStartPosition.CenterScreen });
+                    using Form proprietaire = new Form() { StartPosition = FormStartPosition.CenterScreen };
+                    formulaireAuthentification.ShowDialog(proprietaire);
                 }
             }
             else
@@ -403,10 +404,11 @@ namespace PluginWord.Business
         public static void AfficherConfiguration(Word.Application wordApplication)
         {
             using (frmConfiguration frmConfig = new frmConfiguration(wordApplication, "2"))
+            using (Form proprietaire = new Form() { StartPosition = FormStartPosition.CenterScreen })
             {
                 frmConfig.TopMost = true;
                 frmConfig.StartPosition = FormStartPosition.CenterParent;
-                frmConfig.ShowDialog(new Form() { StartPosition = FormStartPosition.CenterScreen });
+                frmConfig.ShowDialog(proprietaire);
             }
         }
 
@@ -531,7 +533,7 @@ namespace PluginWord.Business
                     // The file is opened with the shell association for its extension.
                     // Win32Exception is raised when no program handles it, and the message shows
                     // the extension.
-                    Process process = new Process { StartInfo = { FileName = nomFichier } };
+                    using Process process = new Process { StartInfo = { FileName = nomFichier } };
                     
                     try
                     {

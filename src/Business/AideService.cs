@@ -84,7 +84,7 @@ namespace PluginWord.Business
                             case Fonction_GetParametresDemarrage:
                                 resultatAppel = serviceWebOAC.GetParametresDemarrage(informationClient);
                                 ReponseParametresDemarrage reponse = (ReponseParametresDemarrage)resultatAppel;
-                                if (reponse.ResultatAutorisation.AutorisationAccordee)
+                                if (reponse.ResultatAutorisation != null && reponse.ResultatAutorisation.AutorisationAccordee)
                                 {
                                     AideRedaction.ParametresGeneraux = reponse;
                                     AideRedaction.DemandeModifierInformationOperationnelle(reponse.InformationOperationnelle);
@@ -356,7 +356,7 @@ namespace PluginWord.Business
                 return null;
             try
             {
-                ServiceOAC serviceWebOAC = new ServiceOAC();
+                using ServiceOAC serviceWebOAC = new ServiceOAC();
                 // 180000 ms is a three-minute limit for the sign-in call.
                 serviceWebOAC.Timeout = 180000;
                 
