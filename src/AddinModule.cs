@@ -53,7 +53,7 @@ namespace PluginWord
         {
             // Set once startup is complete, so the check covers every HTTPS call the add-in makes
             // through ServicePointManager afterwards.
-            ServicePointManager.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback) Delegate.Combine(ServicePointManager.ServerCertificateValidationCallback, new RemoteCertificateValidationCallback(this.ValidateRemoteCertificate));
+            ServicePointManager.ServerCertificateValidationCallback += new RemoteCertificateValidationCallback(this.ValidateRemoteCertificate);
         }
 
         /// <summary>
@@ -154,13 +154,13 @@ namespace PluginWord
                     string source = this.FiltrerTexte(this.WordApp.Selection.Text.Trim());
                     // The search text is capped at 100 characters; a longer selection shows the
                     // message, then keeps only the first 100.
-                    if (source.Length > 100)
+                    if (source.Length > MaxCaracteresMenuContextuel)
                     {
                         // A new TopMost form is passed as owner so the message box appears above
                         // Word, not hidden behind it.
                         using Form proprietaire = new Form { TopMost = true };
-                        MessageBox.Show(proprietaire, string.Format(AideRedaction.ObtenirMessage("ECPRRECMAXCARAC"), 100));
-                        source = source.Substring(0, 100);
+                        MessageBox.Show(proprietaire, string.Format(AideRedaction.ObtenirMessage("ECPRRECMAXCARAC"), MaxCaracteresMenuContextuel));
+                        source = source.Substring(0, MaxCaracteresMenuContextuel);
                     }
                     box.Text = source;
                 }
@@ -180,8 +180,7 @@ namespace PluginWord
         /// </summary>
         private string FiltrerTexte(string source)
         {
-            ushort num = 7;
-            return source.Replace(((char) num).ToString(), "");
+            return source.Replace(((char) 7).ToString(), "");
         }
 
         protected override void Dispose(bool disposing)
