@@ -93,7 +93,7 @@ namespace PluginWord
         /// <summary>
         /// Active ou désactive les liens vers les autres formats
         /// </summary>
-        public void ActiverDeasctiverExportation(bool activer)
+        public void ActiverDesactiverExportation(bool activer)
         {
             foreach (Control control in flpAutresFormats.Controls)
             {

@@ -98,16 +98,13 @@ namespace PluginWord.Business
         /// </summary>
         internal const String NomAnimation = "picLogoAnime";
         internal const String NomContainerAnimation = "tableLayoutPanel1";
-        internal const String NomMessageOprationnel = "txtMessageOperationnel";
-        internal const String NomMessageOprationnelImage = "txtMessageOperationnelImage";
+        internal const String NomMessageOperationnel = "txtMessageOperationnel";
+        internal const String NomMessageOperationnelImage = "txtMessageOperationnelImage";
         internal const String NomTxtKeepFocus = "TxtKeepFocus";
 
         #endregion
 
-        /// <summary>
-        /// The constant name is spelled without the s, but its value is "Jurisprudence".
-        /// </summary>
-        internal const String SourceJuriprudence = "Jurisprudence";
+        internal const String SourceJurisprudence = "Jurisprudence";
         internal const String SourceLegislation = "Legislation";
         internal const String SourceDoctrine = "Doctrine";
     }

@@ -639,11 +639,11 @@ namespace PluginWord.Business
             if (licenceUtilisationAcceptee == false || RegistryHelpers.GetValue("UrlLicenseAcceptee") != ParametresGeneraux.UrlLicense)
             {
 
-                using (frmLicense frm1 = new frmLicense(ParametresGeneraux.UrlLicense))
+                using (frmLicense frmLicenceUtilisation = new frmLicense(ParametresGeneraux.UrlLicense))
                 {
-                    frm1.ShowDialog();
+                    frmLicenceUtilisation.ShowDialog();
 
-                    if (frm1.LicenceAcceptee)
+                    if (frmLicenceUtilisation.LicenceAcceptee)
                     {
                         // The URL is stored locally, and the acceptance is sent to the service
                         // with the local time.
@@ -652,7 +652,7 @@ namespace PluginWord.Business
                     }
 
                     // Returns the form's answer, so closing without accepting gives false.
-                    return frm1.LicenceAcceptee;
+                    return frmLicenceUtilisation.LicenceAcceptee;
                 }
             }
 
@@ -748,14 +748,14 @@ namespace PluginWord.Business
         {
             // Controls are handled first, then the export of every full-text viewer.
             DemanderActivationControlesAnimationLogo(activerControle, animerLogo);
-            DemandeActiverDeasctiverExportationTousFormulaires(activeFormulaire);
+            DemandeActiverDesactiverExportationTousFormulaires(activeFormulaire);
         }
 
         /// <summary>
         /// Fait la demande d'activation ou de désactivation de l'exportation de tous les formulaires de texte intégral ouverts
         /// </summary>
         /// <param name="activer">Indique si on doit active ou désactiver</param>
-        private static void DemandeActiverDeasctiverExportationTousFormulaires(bool activer)
+        private static void DemandeActiverDesactiverExportationTousFormulaires(bool activer)
         {
             try
             {
@@ -766,7 +766,7 @@ namespace PluginWord.Business
                     frmVoirTexteIntegral frmVoirTI = ListeFormulairesTi[i];
                     if (frmVoirTI != null)
                     {
-                        frmVoirTI.ActiverDeasctiverExportation(activer);
+                        frmVoirTI.ActiverDesactiverExportation(activer);
                     }
                 }
             }

@@ -109,7 +109,7 @@ namespace PluginWord.Business
                             case Fonction_GetSuggestions:
                                 resultatAppel = serviceWebOAC.GetSuggestions(informationClient, parametres[0].ToString(), parametres[1].ToString());
                                 ReponseGetSuggestions suggestions = (ReponseGetSuggestions)resultatAppel;
-                                if (((ReponseGetSuggestions)resultatAppel).ResultatAutorisation.AutorisationAccordee)
+                                if (suggestions.ResultatAutorisation.AutorisationAccordee)
                                 {
                                     // The array is copied into a list, so callers get a
                                     // List<Suggestion> and not the raw response.
@@ -289,7 +289,7 @@ namespace PluginWord.Business
                             DesactiverTimerLectureMessageOperationnel();
                             if (!String.IsNullOrEmpty(informationClient.SessionGuid) && !String.IsNullOrEmpty(informationClient.Code))
                             {
-                                serviceWebOAC.FermerSessionCompleted += serviceWebOac_FermerSessionCompleted;
+                                serviceWebOAC.FermerSessionCompleted += serviceWebOAC_FermerSessionCompleted;
                                 serviceWebOAC.FermerSessionAsync(informationClient);
                             }
                             break;
@@ -321,7 +321,7 @@ namespace PluginWord.Business
         /// Marks the user as signed out when the close completes, whether or not it reported an
         /// error.
         /// </summary>
-        static void serviceWebOac_FermerSessionCompleted(object sender, FermerSessionCompletedEventArgs e)
+        static void serviceWebOAC_FermerSessionCompleted(object sender, FermerSessionCompletedEventArgs e)
         {
             AideRedaction.IsAuthentifie = false;
         }
