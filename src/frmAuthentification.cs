@@ -76,7 +76,6 @@ namespace PluginWord
             // The compact height is used until a message triggers SizeWindow.
             Size = new Size(504, 284);
             MaximumSize = new Size(504, 284);
-            MaximumSize = new Size(504, 284);
             lnkCreerCodeAcces.Visible = true;
             lnkCreerCodeAcces.Location = new Point(8, 260);
 
@@ -338,7 +337,7 @@ namespace PluginWord
                 reinitialiserPassMessage.Visible = true;
                 reinitialiserPassMessage.Location = new Point(8, 280);
                 lnkCreerCodeAcces.Visible = true;
-                gp_info.Visible = false; ;
+                gp_info.Visible = false;
                 lnkCreerCodeAcces.Location = new Point(8, 260);
             }
             if (typeInfo == INFO_MESSAGE)
