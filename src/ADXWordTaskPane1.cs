@@ -89,7 +89,7 @@ namespace PluginWord
 
             AideRedaction.DemandeActivationControlesAnimationLogo += AideRedaction_DemandeActivationControlesAnimationLogo;
 
-            AideRedaction.ModifierMessageOperationnel += AideRedaction_ModfifierMessageOperationnel;
+            AideRedaction.ModifierMessageOperationnel += AideRedaction_ModifierMessageOperationnel;
 
             ListViewHelpers.SetDoubleBuffered(lsvReferences, true);
 
@@ -208,10 +208,10 @@ namespace PluginWord
             if (AideRedaction.IsAuthentifie)
             {
                 utilisateur = "{0} connecté à {1}";
-                using (var wr = new ServiceOAC())
+                using (var serviceWebOAC = new ServiceOAC())
                 {
-                    Uri project = new Uri(wr.Url);
-                    utilisateur = string.Format(utilisateur, AideRedaction.NomUsager, project.Host);
+                    Uri uri = new Uri(serviceWebOAC.Url);
+                    utilisateur = string.Format(utilisateur, AideRedaction.NomUsager, uri.Host);
                     lblNomUsager.Text = utilisateur;
                 }
             }
@@ -225,7 +225,7 @@ namespace PluginWord
             AfficherTitreEtUtilisateur();
         }
 
-        private void AideRedaction_ModfifierMessageOperationnel(string message)
+        private void AideRedaction_ModifierMessageOperationnel(string message)
         {
             AfficherMessageOperationnel(message);
         }
@@ -367,15 +367,14 @@ namespace PluginWord
                     // Column 1 fills whatever width column 0 leaves, minus 20 pixels for the grid.
                     // For example, a list 600 pixels wide with a 40-pixel column 0 gives column 1
                     // a width of 540.
-                    var taille = lsvReferences.Width - lsvReferences.Columns[0].Width - 20; //on retire aussi 20 pixels pour la grille
-                    lsvReferences.Columns[1].Width = taille;
+                    lsvReferences.Columns[1].Width = lsvReferences.Width - lsvReferences.Columns[0].Width - 20; //on retire aussi 20 pixels pour la grille
 
 
                 }
             }
-            catch (Exception errr)
+            catch (Exception ex)
             {
-                MessageBox.Show(errr.ToString());
+                MessageBox.Show(ex.ToString());
                 // The error is shown to the user and then thrown again. This runs inside a
                 // BeginInvoke callback, so the exception surfaces on the UI thread and not in the
                 // worker's RunWorkerCompleted.
@@ -448,7 +447,7 @@ namespace PluginWord
         {
             //Initialisation des préférences
 
-            int UlluellesTop1 = 0;
+            int LluellesTop1 = 0;
             int MCGillTop1 = 0;
             int MCGillTop2 = 0;
             string top1ReferenceLluelles = string.Empty;
@@ -489,7 +488,7 @@ namespace PluginWord
             {
                 // The counters are reset for each style, but the found codes are kept. A later
                 // style with no matching references leaves the earlier results untouched.
-                UlluellesTop1 = 0;
+                LluellesTop1 = 0;
                 MCGillTop1 = 0;
                 MCGillTop2 = 0;
 
@@ -500,14 +499,14 @@ namespace PluginWord
                     {
                         // An order of 0 means no rank and never wins the first slot. The lowest
                         // non-zero order takes the top place.
-                        if (UlluellesTop1 == 0 && references.Ordre != 0)
+                        if (LluellesTop1 == 0 && references.Ordre != 0)
                         {
-                            UlluellesTop1 = references.Ordre;
+                            LluellesTop1 = references.Ordre;
                             top1ReferenceLluelles = references.Code;
                         }
-                        else if (references.Ordre != 0 && references.Ordre < UlluellesTop1)
+                        else if (references.Ordre != 0 && references.Ordre < LluellesTop1)
                         {
-                            UlluellesTop1 = references.Ordre;
+                            LluellesTop1 = references.Ordre;
                             top1ReferenceLluelles = references.Code;
                         }
                     }
@@ -634,7 +633,7 @@ namespace PluginWord
         }
 
         /// <summary>
-        /// Effectue la même chose que la méthode lsvReferences_KeyUoAndDown() mais mis en fonction à part,
+        /// Effectue la même chose que la méthode lsvReferences_KeyUpAndDown() mais mis en fonction à part,
         /// pour être utilisé lors de la modification d'une source ou lors de l'affichage de la configuration.
         /// </summary>
         private void Actualiser_lsvReferences()
@@ -755,7 +754,7 @@ namespace PluginWord
                 {
                     // Any space right after an apostrophe is removed. For example, "l' appel"
                     // becomes "l'appel".
-                    var valeur = TagToReferenceOAR(reference).Texte.Trim().Replace("' ", "'");
+                    var valeur = reference.Texte.Trim().Replace("' ", "'");
                     if (referenceFinale != string.Empty)
                     {
                         referenceFinale += ", ";
@@ -767,7 +766,7 @@ namespace PluginWord
                     {
                         referenceFinale += valeur.Replace("(", "").Replace(")", "");
                     }
-                    else if (rdoSourceDoctrine.Checked && TagToReferenceOAR(reference).Code == "REF")
+                    else if (rdoSourceDoctrine.Checked && reference.Code == "REF")
                     {
                         referenceFinale += valeur;
                     }
@@ -812,16 +811,11 @@ namespace PluginWord
 
             bool verifyDate = false;
 
-            bool chkLluellesPremiereLecture = false;
-            bool chkMcGillPremiereLecture = false;
             bool hasNeutreMcGill = false;
             bool hasAZLluelles = false;
-            int compt = 0;
 
             foreach (ListViewItem reftest in lsvSelection.Items)
             {
-                compt++;
-
                 ReferenceOAR refOar = reftest.Tag as ReferenceOAR;
                 if (reftest.Checked)
                 {
@@ -1070,7 +1064,6 @@ namespace PluginWord
             if (e.Item.Selected)
             {
                 var bounds = e.Bounds;
-                _ = e.Item.GetBounds(ItemBoundsPortion.Label).Left;
                 var rcBot = new Rectangle(0, bounds.Top, bounds.Width, bounds.Height);
                 using (Brush brush = new SolidBrush(Color.FromArgb(128, 192, 192, 192)))
                 {
@@ -1164,14 +1157,13 @@ namespace PluginWord
             else if (rdoSourceLegis.Checked)
             {
                 txtChaineRecherche.Hint = AideRedaction.ObtenirMessage("ECPRTEXTHINTLEG");
-                // The double assignment sets the same value twice and has no other effect.
-                SourceSelectionnee = SourceSelectionnee = AideService.ObtenirSourceParCode(sourcesOAC, "L");
+                SourceSelectionnee = AideService.ObtenirSourceParCode(sourcesOAC, "L");
                 InitialiserLesNormes(false);
             }
             else
             {
                 txtChaineRecherche.Hint = AideRedaction.ObtenirMessage("ECPRTEXTHINTDOC");
-                SourceSelectionnee = SourceSelectionnee = AideService.ObtenirSourceParCode(sourcesOAC, "D");
+                SourceSelectionnee = AideService.ObtenirSourceParCode(sourcesOAC, "D");
                 InitialiserLesNormes(false);
             }
 
@@ -1575,7 +1567,7 @@ namespace PluginWord
             imagePrecedente?.Dispose();
         }
 
-        private void Enter(object sender, EventArgs e)
+        private void ADXWordTaskPane1_Enter(object sender, EventArgs e)
         {
 
         }
@@ -1627,14 +1619,14 @@ namespace PluginWord
                     // icon shows hover at a time.
                     if (!ReferenceEquals(currentItem, lastItem) && lastItem != null)
                     {
-                        var ru = (ListViewItemReference)lastItem.Tag;
-                        ru.TIHover = false;
-                        lastItem.Tag = ru;
+                        var referencePrecedente = (ListViewItemReference)lastItem.Tag;
+                        referencePrecedente.TIHover = false;
+                        lastItem.Tag = referencePrecedente;
                     }
-                    var t = (ListViewItemReference)currentItem.Tag;
-                    t.TIHover = true;
-                    currentItem.Tag = t;
-                    if (t.Suggestion.TI)
+                    var referenceCourante = (ListViewItemReference)currentItem.Tag;
+                    referenceCourante.TIHover = true;
+                    currentItem.Tag = referenceCourante;
+                    if (referenceCourante.Suggestion.TI)
                     {
                         AjusterCurseurListView(lsvReferences, Cursors.Hand);
 
@@ -1654,13 +1646,13 @@ namespace PluginWord
                 {
                     if (lastItem != null)
                     {
-                        var ru = (ListViewItemReference)lastItem.Tag;
-                        ru.TIHover = false;
-                        lastItem.Tag = ru;
+                        var referencePrecedente = (ListViewItemReference)lastItem.Tag;
+                        referencePrecedente.TIHover = false;
+                        lastItem.Tag = referencePrecedente;
                     }
-                    var t = (ListViewItemReference)currentItem.Tag;
-                    t.TIHover = false;
-                    currentItem.Tag = t;
+                    var referenceCourante = (ListViewItemReference)currentItem.Tag;
+                    referenceCourante.TIHover = false;
+                    currentItem.Tag = referenceCourante;
                     AjusterCurseurListView(lsvReferences, Cursors.Default);
 
                     if (hoverDejaActif)
@@ -1676,9 +1668,9 @@ namespace PluginWord
                 AjusterCurseurListView(lsvReferences, Cursors.Default);
                 if (lastItem != null)
                 {
-                    var t = (ListViewItemReference)lastItem.Tag;
-                    t.TIHover = false;
-                    lastItem.Tag = t;
+                    var referencePrecedente = (ListViewItemReference)lastItem.Tag;
+                    referencePrecedente.TIHover = false;
+                    lastItem.Tag = referencePrecedente;
                 }
             }
         }
@@ -1805,22 +1797,19 @@ namespace PluginWord
                 {
                     if (infoList.Item.Tag != null)
                     {
+                        if (((ReferenceOAR)infoList.Item.Tag).NormeRespectee == false)
                         {
-                            var withBlock = ((ReferenceOAR)infoList.Item.Tag);
-                            if (withBlock.NormeRespectee == false)
+                            // The tooltip appears only over the 16-pixel warning icon at the left
+                            // of a sub-item past column 0, and only for references that do not
+                            // follow the style.
+                            if (e.X <= infoList.SubItem.Bounds.X + 16)
                             {
-                                // The tooltip appears only over the 16-pixel warning icon at the
-                                // left of a sub-item past column 0, and only for references that
-                                // do not follow the style.
-                                if (e.X <= infoList.SubItem.Bounds.X + 16)
+                                //position sur courbure hyperlien
+                                if (e.X > infoList.SubItem.Bounds.X && e.X > lsvSelection.Columns[0].Width)
                                 {
-                                    //position sur courbure hyperlien
-                                    if (e.X > infoList.SubItem.Bounds.X && e.X > lsvSelection.Columns[0].Width)
-                                    {
-                                        mTooltip.Show(text, lsvSelection, e.X + 20, e.Y, 20000);
-                                        lsvSelection.Invalidate();
-                                        tooltipAffiche = true;
-                                    }
+                                    mTooltip.Show(text, lsvSelection, e.X + 20, e.Y, 20000);
+                                    lsvSelection.Invalidate();
+                                    tooltipAffiche = true;
                                 }
                             }
                         }
