@@ -101,7 +101,7 @@ namespace PluginWord
 
             {
 
-                RegistryHelpers.SetValue("FormatMcGillPoints", "2");
+                RegistryHelpers.SetValue("FormatMcGillPoints", Aide.CodeFormatMcGillPoints);
 
             }
 
@@ -603,7 +603,7 @@ namespace PluginWord
             // McGill style with setting "2" removes every dot from the party names. The separator
             // is first replaced by a placeholder so that a dot added to it survives, and is then
             // put back.
-            if (code == "PARTIES_MCGILL" && mcGillPoints == "2")
+            if (code == "PARTIES_MCGILL" && mcGillPoints == Aide.CodeFormatMcGillPoints)
             {
                 if (!string.IsNullOrEmpty(separateurParam))
                 {

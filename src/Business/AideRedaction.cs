@@ -403,7 +403,7 @@ namespace PluginWord.Business
         /// </summary>
         public static void AfficherConfiguration(Word.Application wordApplication)
         {
-            using (frmConfiguration frmConfig = new frmConfiguration(wordApplication, "2"))
+            using (frmConfiguration frmConfig = new frmConfiguration(wordApplication, Aide.CodeFormatMcGillPoints))
             using (Form proprietaire = new Form() { StartPosition = FormStartPosition.CenterScreen })
             {
                 frmConfig.TopMost = true;
